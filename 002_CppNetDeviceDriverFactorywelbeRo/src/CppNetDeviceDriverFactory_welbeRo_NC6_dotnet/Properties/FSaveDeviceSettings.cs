@@ -1,0 +1,85 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ellevo.impact.acquire.NeuroCheck6.Property
+{
+    /// <summary>Dialog to ask user if settings should be saved system wide or only user specific.</summary>
+    public class FSaveDeviceSettings : FSaveLoadSettings
+    {
+        #region private members
+        #region private content members
+
+        /// <summary>Radio button for user specific settings.</summary>
+        private RadioButton rbUserSpace;
+        /// <summary>Radio button for system wide settings.</summary>
+        private RadioButton rbSystemSpace;
+        #endregion //: private content members
+        #endregion //: private members
+
+        /// <summary>Set user or system specific setting for download.</summary>
+        public TScope SettingsScope = TScope.User;
+
+        #region constructor
+
+        /// <summary>Standard constructor to open and close form (standard constructor for just visible form).</summary>
+        public FSaveDeviceSettings()
+        {
+            this.InitializeComponent();
+        }
+        #endregion //: constructor
+
+        #region private methods
+
+        /// <summary>Initializes the form and adds the scope radio buttons.</summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(347, 260);
+            this.Name = "FSaveDeviceSettings";
+            this.Text = "Select the settings scope";
+            this.ResumeLayout(false);
+
+            // user specific scope
+            this.rbUserSpace = new RadioButton();
+            this.rbUserSpace.Checked = true;
+            this.rbUserSpace.Text = "user specific (default)";
+            this.rbUserSpace.Location = new System.Drawing.Point(4, 0);
+            this.rbUserSpace.CheckedChanged += new EventHandler(rbUserSpace_CheckedChanged);
+
+            // system wide scope
+            this.rbSystemSpace = new RadioButton();
+            this.rbSystemSpace.Checked = false;
+            this.rbSystemSpace.Text = "system wide";
+            this.rbSystemSpace.Location = new System.Drawing.Point(4, 18);
+
+            this.panRadio.Controls.Add(this.rbUserSpace);
+            this.panRadio.Controls.Add(this.rbSystemSpace);
+        }
+
+        private void bOK_Click(object sender, EventArgs e)
+        {
+            if (this.rbUserSpace.Checked)
+            {
+                this.SettingsScope = TScope.User;
+                return;
+            }
+            if (this.rbSystemSpace.Checked)
+            {
+                this.SettingsScope = TScope.System;
+            }
+        }
+
+        private void rbUserSpace_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.rbUserSpace.Checked)
+            {
+                this.SettingsScope = TScope.User;
+                return;
+            }
+            this.SettingsScope = TScope.System;
+        }
+        #endregion //: private methods
+    }
+}
