@@ -18,7 +18,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         #endregion //: private members
 
         /// <summary>Set user or system specific setting for upload.</summary>
-        public TScope SettingsScope = TScope.User;
+        public TScope SettingsScope = TScope.sUser;
 
         #region constructor
 
@@ -68,10 +68,10 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         {
             if (this.rbUserSpace.Checked)
             {
-                this.SettingsScope = TScope.User;
+                this.SettingsScope = TScope.sUser;
                 return;
             }
-            this.SettingsScope = TScope.System;
+            this.SettingsScope = TScope.sGlobal;
         }
         #endregion //: private methods
     }

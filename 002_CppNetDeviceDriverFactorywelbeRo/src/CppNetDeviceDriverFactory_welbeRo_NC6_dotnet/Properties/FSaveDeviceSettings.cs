@@ -18,7 +18,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         #endregion //: private members
 
         /// <summary>Set user or system specific setting for download.</summary>
-        public TScope SettingsScope = TScope.User;
+        public TScope SettingsScope = TScope.sUser;
 
         #region constructor
 
@@ -62,12 +62,12 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         {
             if (this.rbUserSpace.Checked)
             {
-                this.SettingsScope = TScope.User;
+                this.SettingsScope = TScope.sUser;
                 return;
             }
             if (this.rbSystemSpace.Checked)
             {
-                this.SettingsScope = TScope.System;
+                this.SettingsScope = TScope.sGlobal;
             }
         }
 
@@ -75,10 +75,10 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         {
             if (this.rbUserSpace.Checked)
             {
-                this.SettingsScope = TScope.User;
+                this.SettingsScope = TScope.sUser;
                 return;
             }
-            this.SettingsScope = TScope.System;
+            this.SettingsScope = TScope.sGlobal;
         }
         #endregion //: private methods
     }

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace ellevo.impact.acquire.NeuroCheck6.Property
 {
+    using Device = ellevo.impact.acquire.Device;
+
     public class PropertyGridEx : System.Windows.Forms.UserControl
     {
         private Device m_device = null;

@@ -5,6 +5,8 @@ using ellevo.impact.acquire;
 
 namespace ellevo.impact.acquire.NeuroCheck6.Property
 {
+	using Device = ellevo.impact.acquire.Device;
+
 	partial class PropertyGrid
 	{
 		private Device m_device;

@@ -5,6 +5,8 @@ using System.Collections;
 //-----------------------------------------------------------------------------
 namespace ellevo.impact.acquire.NeuroCheck6.Property
 {
+    using Property = ellevo.impact.acquire.Property;
+
     public class PropertyProviderGenICam : PropertyProviderBase
     {
         #region Private member variables

@@ -2,6 +2,8 @@ using ellevo.impact.acquire;
 
 namespace ellevo.impact.acquire.NeuroCheck6.Property
 {
+    using Device = ellevo.impact.acquire.Device;
+
     public class PropertyCollection
     {
         public Device m_device = null;

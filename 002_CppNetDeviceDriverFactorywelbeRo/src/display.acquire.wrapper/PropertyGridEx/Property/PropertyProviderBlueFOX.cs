@@ -2,6 +2,8 @@ using ellevo.impact.acquire;
 using System.ComponentModel;
 namespace ellevo.impact.acquire.NeuroCheck6.Property
 {
+    using Device = ellevo.impact.acquire.Device;
+
     public class PropertyProviderBlueFOX : PropertyProviderBase
     {
         private readonly ComponentCollection ccAoi = null;

@@ -7,6 +7,8 @@ using ellevo.impact.acquire;
 
 namespace ellevo.impact.acquire.NeuroCheck6.Property
 {
+    using Device = ellevo.impact.acquire.Device;
+
     public class PropertyProviderBase
     {
         public Device pDevice = null;
@@ -86,7 +88,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                     if (!status)
                     {
                         cc.Add(comp);
-                        m_parents.Add(comp.parent);
+                        m_parents.Add((ComponentList)comp.parent);
                     }
                 }
             }

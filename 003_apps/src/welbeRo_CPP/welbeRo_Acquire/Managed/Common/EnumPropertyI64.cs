@@ -13,6 +13,24 @@ namespace ellevo.impact.acquire
     public class EnumPropertyI64<T> : Property where T : struct, IConvertible
     //-----------------------------------------------------------------------------
     {
+
+        //-----------------------------------------------------------------------------
+        /// <summary>Returns the values from <paramref name="start"/> up to <paramref name="end"/> (exclusive, -1: the last value).</summary>
+        public unsafe long[] read(int start, int end)
+        //-----------------------------------------------------------------------------
+        {
+            long[] values = new long[valuesToRead(start, end)];
+            fixed (long* pValues = values)
+            {
+                TPROPHANDLING_ERROR result;
+                if ((result = OBJ_GetI64Array(hObj_, pValues, values.Length, start)) != TPROPHANDLING_ERROR.PROPHANDLING_NO_ERROR)
+                {
+                    ExceptionFactory.raiseException(result, hObj_);
+                }
+            }
+            return values;
+        }
+
         private static T longToT(long i)
         {
             if (typeof(T).IsEnum)

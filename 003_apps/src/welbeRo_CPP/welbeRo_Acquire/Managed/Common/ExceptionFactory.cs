@@ -16,7 +16,7 @@ namespace ellevo.impact.acquire
 
         //-----------------------------------------------------------------------------
         [DllImport("mvDeviceManager", EntryPoint = "DMR_GetLastError")]
-        private static extern unsafe TDMR_ERROR DMR_GetLastError(TDMR_ERROR* pErrorCode, [Out] StringBuilder pErrorText, UIntPtr pErrorTextSize);
+        private static extern unsafe TDMR_ERROR DMR_GetLastError(TDMR_ERROR* pErrorCode, [Out] StringBuilder pErrorText, UIntPtr* pErrorTextSize);
         //-----------------------------------------------------------------------------
 
         //-----------------------------------------------------------------------------
@@ -29,12 +29,12 @@ namespace ellevo.impact.acquire
         {
             UIntPtr bufSize = (UIntPtr)0;
             TDMR_ERROR err = TDMR_ERROR.DMR_NO_ERROR;
-            if (DMR_GetLastError(&err, null, bufSize) != TDMR_ERROR.DMR_NO_ERROR)
+            if (DMR_GetLastError(&err, null, &bufSize) != TDMR_ERROR.DMR_NO_ERROR)
             {
                 return "";
             }
             StringBuilder result = new StringBuilder((int)bufSize.ToUInt32());
-            if (DMR_GetLastError(&err, result, bufSize) != TDMR_ERROR.DMR_NO_ERROR)
+            if (DMR_GetLastError(&err, result, &bufSize) != TDMR_ERROR.DMR_NO_ERROR)
             {
                 return "";
             }
@@ -93,6 +93,14 @@ namespace ellevo.impact.acquire
         /// <param name="errorCode">the error code that determines the exception type thrown</param>
         /// <param name="objectHandle">an object handle that can be used to enrich the exception information</param>
         public static void raiseException(TPROPHANDLING_ERROR errorCode, int objectHandle)
+        //-----------------------------------------------------------------------------
+        {
+            raiseException((int)errorCode, objectHandle);
+        }
+
+        //-----------------------------------------------------------------------------
+        /// <param name="value">the value whose writing failed</param>
+        public static void raiseException(TPROPHANDLING_ERROR errorCode, int objectHandle, string value)
         //-----------------------------------------------------------------------------
         {
             raiseException((int)errorCode, objectHandle);
