@@ -65,24 +65,23 @@ static class NcHost
         {
             Environment.Exit(1);
         }
-        byte[] planes = (byte[])frame;
-        using (var stream = File.Create(file))
+        byte[] pixels = (byte[])frame;
+        if (rgb)
         {
-            byte[] header = System.Text.Encoding.ASCII.GetBytes((rgb ? "P6" : "P5") + "\n" + width + " " + height + "\n255\n");
-            stream.Write(header, 0, header.Length);
-            if (!rgb)
-            {
-                stream.Write(planes, 0, planes.Length);
-                return;
-            }
             int size = width * height;
-            byte[] pixels = new byte[size * 3];
+            byte[] planes = pixels;
+            pixels = new byte[size * 3];
             for (int i = 0; i < size; i++)
             {
                 pixels[3 * i] = planes[i];
                 pixels[3 * i + 1] = planes[size + i];
                 pixels[3 * i + 2] = planes[2 * size + i];
             }
+        }
+        using (var stream = File.Create(file))
+        {
+            byte[] header = System.Text.Encoding.ASCII.GetBytes((rgb ? "P6" : "P5") + "\n" + width + " " + height + "\n255\n");
+            stream.Write(header, 0, header.Length);
             stream.Write(pixels, 0, pixels.Length);
         }
         Console.WriteLine("wrote " + file + " (" + width + "x" + height + (rgb ? " RGB" : " mono") + ")");
