@@ -57,11 +57,10 @@ namespace ellevo.impact.acquire
         public Property() { }
 
         //-----------------------------------------------------------------------------
-        private unsafe bool hasLimit(int which)
+        // the answer of one of the OBJ_Has... queries
+        private bool isSet(TPROPHANDLING_ERROR err, int result)
         //-----------------------------------------------------------------------------
         {
-            int result = 0;
-            TPROPHANDLING_ERROR err = which == -1 ? OBJ_HasMaxValue(hObj_, &result) : (which == -2 ? OBJ_HasMinValue(hObj_, &result) : OBJ_HasStepWidth(hObj_, &result));
             if (err != TPROPHANDLING_ERROR.PROPHANDLING_NO_ERROR)
             {
                 ExceptionFactory.raiseException(err, hObj_);
@@ -69,11 +68,11 @@ namespace ellevo.impact.acquire
             return result != 0;
         }
 
-        public bool hasMaxValue { get { return hasLimit(-1); } }
+        public unsafe bool hasMaxValue { get { int result; return isSet(OBJ_HasMaxValue(hObj_, &result), result); } }
 
-        public bool hasMinValue { get { return hasLimit(-2); } }
+        public unsafe bool hasMinValue { get { int result; return isSet(OBJ_HasMinValue(hObj_, &result), result); } }
 
-        public bool hasStepWidth { get { return hasLimit(-3); } }
+        public unsafe bool hasStepWidth { get { int result; return isSet(OBJ_HasStepWidth(hObj_, &result), result); } }
 
         public bool hasDict { get { return dictSize > 0; } }
 
