@@ -129,6 +129,17 @@ namespace ellevo.impact.acquire
         public bool isOpen { get { return hDrv_ != -1; } }
 
         //-----------------------------------------------------------------------------
+        /// <summary>Refuses a collection written for another interface layout than the one this device uses.</summary>
+        public void validateInterfaceLayout(TDeviceInterfaceLayout layout)
+        //-----------------------------------------------------------------------------
+        {
+            if (interfaceLayout.read() != layout)
+            {
+                throw new EDeviceManager("This interface needs the interface layout '" + layout + "', but the device uses '" + interfaceLayout.readS() + "'", TDMR_ERROR.DMR_FEATURE_NOT_AVAILABLE);
+            }
+        }
+
+        //-----------------------------------------------------------------------------
         public unsafe void open()
         //-----------------------------------------------------------------------------
         {

@@ -330,4 +330,24 @@ namespace ellevo.impact.acquire
     public enum TCameraHDRMode
     {
     }
+
+    public enum TLUTGammaMode
+    {
+        lgmScale,
+        lgmNormal,
+    }
+
+    public enum TFirmwareUpdateStep
+    {
+        fusCompleted,
+        fusErrorMessage,
+        fusErasingFlash,
+        fusUnzippingFirmwareArchive,
+        fusUpdatingBootProgrammer,
+        fusUploadingFirmware,
+        fusRebootingDevice,
+        fusHardResetRequired,
+        fusSavingUserSets,
+        fusLoadingUserSets,
+    }
 }
