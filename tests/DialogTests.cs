@@ -162,27 +162,30 @@ namespace Tests
         }
 
         [Test]
-        public void J9_TheTestStepsSwitchThePixelFormatWithLiveImagesAndClosingRestoresIt()
+        public void J9_OnEachCameraTheTestStepsSwitchThePixelFormatWithLiveImagesAndClosingRestoresIt()
         {
-            Device device = Camera.Get("VD000001");
-            device.open();
-            var destination = new ImageDestination(device);
-            destination.pixelFormat.write(TImageDestinationPixelFormat.idpfMono16);
-            var dialog = new DeviceTestDialog();
-            dialog.Show();
-            Assert.That(dialog.SetDevice(ref device), Is.True);
-            var test = (DeviceTest)Find<System.Windows.Forms.PropertyGrid>(dialog, "propGrid").SelectedObject;
-            Assert.That(destination.pixelFormat.read(), Is.EqualTo(TImageDestinationPixelFormat.idpfMono8));
-            Wait(() => test.FrameRate > 0);
+            foreach (string serial in new[] { "VD000001", "BF000002" })
+            {
+                Device device = Camera.Get(serial);
+                device.open();
+                var destination = new ImageDestination(device);
+                destination.pixelFormat.write(TImageDestinationPixelFormat.idpfMono16);
+                var dialog = new DeviceTestDialog();
+                dialog.Show();
+                Assert.That(dialog.SetDevice(ref device), Is.True);
+                var test = (DeviceTest)Find<System.Windows.Forms.PropertyGrid>(dialog, "propGrid").SelectedObject;
+                Assert.That(destination.pixelFormat.read(), Is.EqualTo(TImageDestinationPixelFormat.idpfMono8));
+                Wait(() => test.FrameRate > 0);
 
-            test.AutomaticMode = false;
-            test.IndexOfCurrentTestStep = 1;
-            Assert.That(test.NameOfTestStep, Is.EqualTo("RGBx888Planar"));
-            Assert.That(destination.pixelFormat.read(), Is.EqualTo(TImageDestinationPixelFormat.idpfRGBx888Planar));
-            Wait(() => test.ImageChannelCount == 3);
+                test.AutomaticMode = false;
+                test.IndexOfCurrentTestStep = 1;
+                Assert.That(test.NameOfTestStep, Is.EqualTo("RGBx888Planar"));
+                Assert.That(destination.pixelFormat.read(), Is.EqualTo(TImageDestinationPixelFormat.idpfRGBx888Planar));
+                Wait(() => test.ImageChannelCount == 3);
 
-            dialog.Close();
-            Wait(() => destination.pixelFormat.read() == TImageDestinationPixelFormat.idpfMono16);
+                dialog.Close();
+                Wait(() => destination.pixelFormat.read() == TImageDestinationPixelFormat.idpfMono16);
+            }
         }
     }
 }

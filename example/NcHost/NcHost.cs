@@ -148,6 +148,9 @@ static class NcHost
                 if (Check(driver.ShowDeviceTestDialog(id, 0), "ShowDeviceTestDialog"))
                 {
                     Application.Run(Application.OpenForms[Application.OpenForms.Count - 1]);
+                    // NeuroCheck goes on after the modeless dialog closes: the test's worker thread ends after its
+                    // current frame and then restores the start pixel format, so the device stays open that long
+                    Thread.Sleep(1000);
                 }
                 break;
         }

@@ -431,9 +431,9 @@ std::shared_ptr<Open> buildTrees(int d)
     addF(cam, "Gain_dB", 0.0, RW, 0.0, 12.0);
     addS(cam, "UserData", "", RW);
     int dest = addList(base, "ImageDestination");
-    IDict pf = {{"Auto", 0}, {"Raw", 1}, {"Mono8", 2}, {"Mono16", 9}};
-    if (di.colour) pf.push_back({"RGBx888Planar", 5});
-    o->hPF = doc(dict(addI(dest, "PixelFormat", 0, RW), pf), "Pixel format of the delivered images");
+    IDict pf = {{"Auto", 0}, {"Raw", 1}, {"Mono8", 2}, {"Mono16", 9}, {"RGBx888Planar", 5}};
+    // a colour camera starts at Auto, a mono camera at Mono8
+    o->hPF = doc(dict(addI(dest, "PixelFormat", di.colour ? 0 : 2, RW), pf), "Pixel format of the delivered images");
 
     int ctrl = addList(o->root[dltRequestCtrl], "Base");
     dict(addI(ctrl, "Mode", 0, RW), {{"Manual", 0}, {"UpdateBufferLayout", 1}});
@@ -497,7 +497,7 @@ Layout currentLayout(Open& o)
     return y;
 }
 
-void fillPattern(std::vector<uint8_t>& b, const Layout& y, int64_t n)
+void fillPattern(std::vector<uint8_t>& b, const Layout& y, int64_t n, bool colour)
 {
     b.resize(size_t(y.size));
     uint8_t* p = b.data();
@@ -508,11 +508,12 @@ void fillPattern(std::vector<uint8_t>& b, const Layout& y, int64_t n)
                 uint16_t v = uint16_t((x + 2 * yy + n) * 64);
                 p[2 * i] = uint8_t(v & 0xff);
                 p[2 * i + 1] = uint8_t(v >> 8);
-            } else if (y.ibpf == 5) {                               // RGBx888Planar: R, G, B planes
+            } else if (y.ibpf == 5 && colour) {                     // RGBx888Planar: R, G, B planes
                 p[i] = uint8_t(x + n);
                 p[y.off[1] + i] = uint8_t(yy + n);
                 p[y.off[2] + i] = uint8_t(x + yy);
-            } else p[i] = uint8_t(x + 2 * yy + n);                  // Mono8, Raw
+            } else                                                  // Mono8, Raw; a mono camera's RGBx888Planar: equal planes
+                for (int k = 0; k < y.channels; ++k) p[y.off[k] + i] = uint8_t(x + 2 * yy + n);
         }
 }
 
@@ -557,7 +558,7 @@ void captureLoop(std::shared_ptr<Open> o)
         int64_t n = o->frameNr++;
         lk.unlock();                                       // make the pattern without the lock
         std::vector<uint8_t> buf;
-        fillPattern(buf, y, n);
+        fillPattern(buf, y, n, kDev[o->dev].colour);
         lk.lock();
         if (o->stop) break;
         if (o->capturing != nr) continue;
