@@ -41,6 +41,8 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
             this.Text = "Select the settings scope";
             this.ResumeLayout(false);
 
+            this.rtbDisp.Text = Resources.rtbSave;
+
             // user specific scope
             this.rbUserSpace = new RadioButton();
             this.rbUserSpace.Checked = true;
