@@ -127,46 +127,14 @@ namespace ellevo.impact.acquire
         }
 
         //-----------------------------------------------------------------------------
-        public unsafe EnumPropertyI<T> getTranslationDictStrings(List<string> sequence)
+        public EnumPropertyI<T> getTranslationDictStrings(List<string> sequence)
         //-----------------------------------------------------------------------------
         {
-            UIntPtr bufSize = (UIntPtr)dictSize;
-            TPROPHANDLING_ERROR result = TPROPHANDLING_ERROR.PROPHANDLING_INPUT_BUFFER_TOO_SMALL;
-            byte*[] pvStrings = new byte*[dictSize];
-            int stringBufferSize = DEFAULT_STRING_SIZE_LIMIT;
-            while (result == TPROPHANDLING_ERROR.PROPHANDLING_INPUT_BUFFER_TOO_SMALL)
+            List<KeyValuePair<string, T>> dict = new List<KeyValuePair<string, T>>();
+            getTranslationDict(dict);
+            foreach (KeyValuePair<string, T> entry in dict)
             {
-                fixed (byte** p = pvStrings)
-                {
-                    fixed (byte* stringArray = new byte[stringBufferSize * dictSize])
-                    {
-                        for (int i = 0; i < dictSize; i++)
-                        {
-                            pvStrings[i] = stringArray + (i * stringBufferSize);
-                        }
-                        UIntPtr stringBufSize = (UIntPtr)stringBufferSize;
-                        if ((result = OBJ_GetIDictEntries(hObj_, p, stringBufSize, null, bufSize)) == TPROPHANDLING_ERROR.PROPHANDLING_INPUT_BUFFER_TOO_SMALL)
-                        {
-                            stringBufferSize *= 6;
-                            continue;
-                        }
-
-                        if (result != TPROPHANDLING_ERROR.PROPHANDLING_NO_ERROR)
-                        {
-                            ExceptionFactory.raiseException(result, hObj_);
-                        }
-
-                        char[] charArray = new char[stringBufferSize];
-                        fixed (char* pCharArray = charArray)
-                        {
-                            for (int i = 0; i < dictSize; i++)
-                            {
-                                Encoding.UTF8.GetChars(pvStrings[i], stringBufferSize, pCharArray, stringBufferSize);
-                                sequence.Add(new string(pCharArray) );
-                            }
-                        }
-                    }
-                }
+                sequence.Add(entry.Key);
             }
             return this;
         }
