@@ -89,8 +89,10 @@ namespace Tests
             Assert.That(driver.ControlDevice(id, NcDeviceControlSelectionCodeInfo.OpenDevice, ref data, ref dataEx), Is.True);
             Device device = Camera.Get("VD000001");
             var camera = new CameraSettingsBlueDevice(device, "Base");
+            var items = new List<PluginGrid.PropertyGridControlItem>();
             WhenShown<FDevicePropertyGrid>(form =>
             {
+                items.AddRange(All(form).OfType<PluginGrid.PropertyGridControlItem>());
                 Assert.That(All(form).OfType<PluginGrid.PropertyGridLabelItem>().Select(c => c.Name).Where(n => !n.Contains("/")),
                     Is.EqualTo(new[] { "Setting", "Info", "Statistics", "SystemSettings" }));
                 All(Find<Control>(form, "Control_Setting/Base/Camera/AoiWidth")).OfType<NumericUpDown>().First().Value = 320;
@@ -111,6 +113,8 @@ namespace Tests
             });
             bool cancelled;
             Assert.That(driver.ShowDevicePropertyDialog(id, 0, out cancelled), Is.True);
+            FieldInfo timer = typeof(PluginGrid.PropertyGridControlItem).GetField("m_updatePropertiesTimer", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.That(items.Where(item => timer.GetValue(item) != null), Is.Empty, "closing the dialog closed every item and stopped its timer");
 
             Assert.That(camera.aoiWidth.read(), Is.EqualTo(320));
             Assert.That(camera.aoiHeight.read(), Is.EqualTo(960));

@@ -161,6 +161,11 @@ namespace Tests
             Assert.That(driver_.OpenDevice("NOSUCHCAMERA", out id), Is.False);
             string message;
             Assert.That(LastError(out message), Is.EqualTo(NcDeviceDriverError.BadArgument));
+            var other = Camera.Get("OC000003");
+            other.open();
+            bool found = driver_.OpenDevice("NOSUCHCAMERA", out id);
+            other.close();
+            Assert.That(found, Is.False, "the last camera, open but of another serial, is not taken");
 
             Assert.That(driver_.OpenDevice("OC000003", out id), Is.True);
             opened_.Add(id);
@@ -176,6 +181,17 @@ namespace Tests
             Device(id, Code.DigitizeDeviceSynchronous);
             Assert.That(driver_.CloseDevice(id), Is.True);
             Assert.That(Camera.Get("VD000001").isOpen, Is.False);
+
+            foreach (Code code in new[] { Code.OpenDevice, Code.ResetDevice })
+            {
+                Device(id, code, out ok);
+                Assert.That(ok, Is.False);
+            }
+            Assert.That(log_.Errors, Has.Some.Contains("Open() | Device(VD000001) already closed"));
+            Assert.That(log_.Errors, Has.Some.Contains("Reset() | Device(VD000001) already closed"));
+            bool cancelled;
+            Assert.That(driver_.ShowDevicePropertyDialog(id, 0, out cancelled), Is.False);
+            Assert.That(cancelled, Is.True);
         }
 
         [Test]
@@ -216,6 +232,17 @@ namespace Tests
         }
 
         [Test]
+        public void J5_AWaitThatEndsWithoutAnImageFailsWithoutFetchingARequest()
+        {
+            int id = Open("BF000002");
+            Camera.Get("BF000002").close();
+            bool ok;
+            Device(id, Code.DigitizeDeviceSynchronous, out ok);
+            Assert.That(ok, Is.False);
+            Assert.That(log_.Errors, Has.Some.Contains("No image within 50000 ms"));
+        }
+
+        [Test]
         public void J6_TheAsynchronousStatesLeadToAFrameAndAbortStops()
         {
             int id = Open("BF000002");
@@ -232,6 +259,13 @@ namespace Tests
             Device(id, Code.BeginAsynchronousDeviceGrabbing);
             Device(id, Code.AbortAsynchronousDeviceGrabbing);
             Assert.That(Device(id, Code.ReturnsStateOfAsynchronousAcquisition), Is.EqualTo(NcCameraDeviceDigitizeAsynchronousStateInfo.dsaasStopped));
+
+            // completed before an image arrived: no frame, and no request fetched
+            Device(id, Code.BeginAsynchronousDeviceGrabbing);
+            Assert.That(Device(id, Code.ReturnsStateOfAsynchronousAcquisition), Is.EqualTo(NcCameraDeviceDigitizeAsynchronousStateInfo.dsaasAcquiring));
+            Device(id, Code.EndAsynchronousDeviceGrabbing);
+            object frame = new byte[752 * 480], dataEx = null;
+            Assert.That(driver_.ControlDevice(id, Code.GetDeviceImageFrame, ref frame, ref dataEx), Is.False);
         }
     }
 }

@@ -233,11 +233,8 @@ namespace ellevo.impact.acquire.NeuroCheck6
                 break;
             }
 
-            // a device that is not accessed by an application is not kept
-            if (!mvDevice.isOpen)
-            {
-                mvDevice = null;
-            }
+            // a device that does not match the alias is not kept
+            mvDevice = null;
         }
 
         // check on not existing
@@ -571,7 +568,7 @@ namespace ellevo.impact.acquire.NeuroCheck6
     /// <summary>Gets welbeRo device by specific temporary ID.</summary>
     /// <param name="id">Temporary id.</param>
     /// <param name="device">Device with Temporary ID, NULL if not found.</param>
-    /// <returns>TRUE if device was found, FALSE if not.</returns>
+    /// <returns>TRUE if device was found and is not closed, FALSE if not.</returns>
     public bool GetMvDeviceByID(int id, out ellevo.impact.acquire.Device device)
     {
         foreach (Device d in colOpenDevices_)
@@ -579,7 +576,7 @@ namespace ellevo.impact.acquire.NeuroCheck6
             if (d.TempDeviceId == id)
             {
                 device = d.mvDevice;
-                return true;
+                return device != null;
             }
         }
 

@@ -80,6 +80,9 @@ namespace ellevo.impact.acquire.NeuroCheck6
 		public bool Open()
 		{		
 			this.lastErrorMessage_ = String.Empty;
+			if( device_ == null ){
+				return this.ClosedError( "Open()" );
+			}
 			if( device_.isOpen ){
 				this.lastErrorMessage_ = GetType().Name + " Open() | Device(" + device_.serial.readS() + ", " + device_.product.readS() + ") already open.";
 				if( this.eventLogAccess_ != null ) {
@@ -103,6 +106,9 @@ namespace ellevo.impact.acquire.NeuroCheck6
 		public bool Reset()
 		{	
 			this.lastErrorMessage_ = String.Empty;
+			if( this.device_ == null ) {
+				return this.ClosedError( "Reset()" );
+			}
 			if( this.device_.isOpen ) {
 				this.device_.close();
 				System.Threading.Thread.Sleep( 500 );
@@ -201,6 +207,11 @@ namespace ellevo.impact.acquire.NeuroCheck6
 
 			functionInterface_.imageRequestSingle();
 			this.tmpRequestNr_ = functionInterface_.imageRequestWaitFor( maxWaitTime_ms );
+			if( this.tmpRequestNr_ < 0 )
+			{
+				this.WriteLog( TStatusText.Error, "DigitizeSynchronous() [" + device_.product.readS() + "] No image within " + maxWaitTime_ms.ToString() + " ms: " + ((TDMR_ERROR)this.tmpRequestNr_).ToString() + "." );
+				return false;
+			}
 
 			this.tmpRequest_ = this.functionInterface_.getRequest( this.tmpRequestNr_ );
 			return GetImageSize( ref this.tmpRequest_, out this.tmpImageSize_ );			
@@ -265,7 +276,8 @@ namespace ellevo.impact.acquire.NeuroCheck6
 				this.tmpRequest_.unlock();
 				this.tmpRequest_ = null;
 			}
-			this.tmpRequest_ = this.functionInterface_.getRequest( this.tmpRequestNr_ );
+			// no request number when no image arrived before the acquisition was completed
+			this.tmpRequest_ = this.tmpRequestNr_ > -1 ? this.functionInterface_.getRequest( this.tmpRequestNr_ ) : null;
 			this.cameraAcquisitionState_ = NeuroCheck.BaseTypes.DeviceDriver.NcCameraDeviceDigitizeAsynchronousStateInfo.dsaasStopped;
 		}
 
@@ -280,7 +292,7 @@ namespace ellevo.impact.acquire.NeuroCheck6
 		{
 			try
 			{
-				if( this.device_.isOpen )
+				if( this.device_ != null && this.device_.isOpen )
 				{
 					this.device_.close();
 				}
@@ -610,6 +622,15 @@ namespace ellevo.impact.acquire.NeuroCheck6
 				return false;
 			}
 			return true;
+		}
+
+		private bool ClosedError( string method )
+		{
+			this.lastErrorMessage_ = GetType().Name + " " + method + " | Device(" + this.alias_ + ") already closed.";
+			if( this.eventLogAccess_ != null ) {
+				this.eventLogAccess_.AddError( this, this.lastErrorMessage_ );
+			}
+			return false;
 		}
 
 		private void WriteLog( TStatusText status, string text )

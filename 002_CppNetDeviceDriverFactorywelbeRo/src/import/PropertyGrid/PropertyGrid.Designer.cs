@@ -350,7 +350,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
 
 			private void HoverLabel_Click(object sender, EventArgs e)
 			{
-				if (m_docPanel != null) 
+				if (m_docPanel != null && m_component != null) 
 					m_docPanel.Text = m_component.docString;
 			}
 		}
@@ -947,7 +947,8 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
 				m_statistics.Clear();
 				m_statistics = null;
 				m_component = null;
-				foreach(Control c in Controls)
+				// a copy: disposing a control removes it from the collection
+				foreach(Control c in new System.Collections.ArrayList(Controls))
 				{
 					if(c.GetType() == typeof(PropertyGridControlItem))
 					{

@@ -25,7 +25,8 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
 		#region exposed functions
 		public bool Close()
 		{
-			foreach(Control c in flpPropControl.Controls)
+			// a copy: disposing a control removes it from the collection
+			foreach(Control c in new System.Collections.ArrayList(flpPropControl.Controls))
 			{
 				if(c.GetType() == typeof(PropertyGridControlItem))
 				{

@@ -644,6 +644,11 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                                             catch { iProp.write(oldVal); }
                                         }
                                     }
+                                    else
+                                    {
+                                        try { iProp.write(newVal); }
+                                        catch { iProp.write(oldVal); }
+                                    }
                                 }
                             }
                             break;
@@ -690,6 +695,11 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                                             try { fProp.write(newVal); }
                                             catch { fProp.write(oldVal); }
                                         }
+                                    }
+                                    else
+                                    {
+                                        try { fProp.write(newVal); }
+                                        catch { fProp.write(oldVal); }
                                     }
                                 }
                             }
@@ -742,6 +752,11 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                                             try { iProp.write(newVal); }
                                             catch { iProp.write(oldVal); }
                                         }
+                                    }
+                                    else
+                                    {
+                                        try { iProp.write(newVal); }
+                                        catch { iProp.write(oldVal); }
                                     }
                                 }
                             }
