@@ -172,6 +172,15 @@ namespace Tests
         }
 
         [Test]
+        public void TheCaptureBufferOfARequestWithoutBufferPartsIsItsImage()
+        {
+            Device device = Open("BF000002");
+            int size, alignment;
+            new FunctionInterface(device).getCurrentCaptureBufferLayout(new ImageRequestControl(device), out size, out alignment);
+            Assert.That(size, Is.EqualTo(752 * 480));
+        }
+
+        [Test]
         public void WaitingWithNothingQueuedTimesOut()
         {
             var fi = new FunctionInterface(Open("BF000002"));

@@ -15,6 +15,7 @@ namespace ellevo.impact.acquire.helper
 
         private void captureThread()
         {
+            try
             {
                 requestImages();
 
@@ -52,6 +53,12 @@ namespace ellevo.impact.acquire.helper
                 }
 
                 fi_.imageRequestReset(0, 0);
+            }
+            catch (ArgumentException e)
+            {
+                // an unhandled exception would end the process: the capture ends and the error is reported instead
+                boThreadRunning_ = false;
+                Console.Error.WriteLine(e.Message);
             }
         }
 

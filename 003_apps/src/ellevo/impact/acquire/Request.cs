@@ -102,7 +102,7 @@ namespace ellevo.impact.acquire
 
         private void updateBufferParts()
         {
-            if (this.bufferPartIterator_.isValid)
+            if (this.bufferPartIterator_ != null && this.bufferPartIterator_.isValid)
             {
                 int newSize = 0;
                 var curr = this.bufferPartIterator_.firstChild;
@@ -431,6 +431,7 @@ namespace ellevo.impact.acquire
                 imageMemoryMode.write(TRequestImageMemoryMode.rimmUser);
                 imageData.write(buf.pointer);
                 imageSize.write(buf.size);
+                this.buf_ = buf;
                 result = unlock();
             }
             return result;

@@ -5,7 +5,7 @@ namespace ellevo.impact.acquire.GenICam
     ///  LinkCamFirmware offers the communication protocol through which the lorsavo customerfirmware communicates with lens
     ///  via i2c to lens interfaces.
     /// </summary>
-    public class mvI2cInterfaceControl
+    public class mvI2cInterfaceControl : ComponentCollection
     {
         /// <summary>
         ///  enable / disable i2c module
@@ -48,10 +48,12 @@ namespace ellevo.impact.acquire.GenICam
         /// </summary>
         public readonly PropertyI64 mvI2cInterfaceSpeed = new PropertyI64();
         public mvI2cInterfaceControl(Device device) : this(device, "Base"){ }
-        public mvI2cInterfaceControl(Device device, string settingName)
+        public mvI2cInterfaceControl(Device device, string settingName) : base(device)
         {
             device.validateInterfaceLayout(TDeviceInterfaceLayout.dilGenICam);
             var locator = new DeviceComponentLocator(device, TDeviceListType.dltSetting, settingName);
+            locator.bindSearchBase(locator.searchbase_id, "Camera/GenICam/mvI2cInterfaceControl");
+            hObj_ = locator.searchbase_id;
             locator.bindComponent(mvI2cInterfaceEnable, "mvI2cInterfaceEnable");
             locator.bindComponent(mvI2cInterfaceDeviceAddress, "mvI2cInterfaceDeviceAddress");
             locator.bindComponent(mvI2cInterfaceDeviceSubAddress, "mvI2cInterfaceDeviceSubAddress");

@@ -896,7 +896,7 @@ namespace ellevo.impact.acquire.GenICam
 
         public long gevGetResultingPacketDelay(double acquisitionFrameRateValue, long gevTimestampTickFrequencyValue, long bandwidthAvailable, bool boExtendedID)
         {
-            return this.gevGetResultingPacketDelay(acquisitionFrameRateValue, gevSCPSPacketSize.read(), gevTimestampTickFrequency.read(), bandwidthAvailable, boExtendedID);
+            return this.gevGetResultingPacketDelay(acquisitionFrameRateValue, gevSCPSPacketSize.read(), gevTimestampTickFrequencyValue, bandwidthAvailable, boExtendedID);
         }
 
         public long gevGetResultingPacketDelay(double acquisitionFrameRateValue, long bandwidthAvailable, bool boExtendedID)

@@ -25,9 +25,9 @@ namespace ellevo.impact.acquire
             DeviceComponentLocator locator = new DeviceComponentLocator(device, TDeviceListType.dltSetting, settingName);
             locator.bindComponent(basedOn, "BasedOn");
 
-            imageProcessing = new ImageProcessing(device);
+            imageProcessing = new ImageProcessing(device, settingName);
 
-            imageDestination = new ImageDestination(device);
+            imageDestination = new ImageDestination(device, settingName);
         }
 
         /// <summary>
