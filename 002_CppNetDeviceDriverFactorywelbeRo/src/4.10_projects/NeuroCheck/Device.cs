@@ -627,9 +627,7 @@ namespace ellevo.impact.acquire.NeuroCheck6
 		private bool ClosedError( string method )
 		{
 			this.lastErrorMessage_ = GetType().Name + " " + method + " | Device(" + this.alias_ + ") already closed.";
-			if( this.eventLogAccess_ != null ) {
-				this.eventLogAccess_.AddError( this, this.lastErrorMessage_ );
-			}
+			this.WriteLog( TStatusText.Error, this.lastErrorMessage_ );
 			return false;
 		}
 
