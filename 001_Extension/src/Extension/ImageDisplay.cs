@@ -1,5 +1,4 @@
-// ImageDisplay: the display class of the ellevo.impact.acquire SDK, written for this project from its callers
-// (ImageDisplayExtensions.SetImage, DeviceTestDialog, DeviceTest, PropertyGridEx). It copies the image it is given
+// ImageDisplay: the display class of the ellevo.impact.acquire SDK. It copies the image it is given
 // into 32 bit ARGB pixels and paints them with System.Drawing, in the Paint event of the Windows Forms control
 // behind the window handle it was constructed with; scaling is done here (nearest neighbour), so GDI+ only draws
 // 1:1. Formats drawn: mono with 8 to 16 bits per pixel, packed RGB with 24 or 32 bits per pixel, planar RGB with

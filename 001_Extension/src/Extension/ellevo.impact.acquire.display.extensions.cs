@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using ellevo.impact.acquire.helper;
 
 namespace ellevo.impact.acquire.display
