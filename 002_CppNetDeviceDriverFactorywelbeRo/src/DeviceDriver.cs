@@ -76,7 +76,7 @@ namespace ellevo.impact.acquire.NeuroCheck6
 
       switch (selCode)
       {
-          #region section 2: return driver info
+          #region return driver info
 
           case NcDeviceDriverControlSelectionCodeInfo.GetDriverVersion:
               data = Assembly.GetExecutingAssembly().GetName().Version;
@@ -540,8 +540,6 @@ namespace ellevo.impact.acquire.NeuroCheck6
     public void ShowDriverAboutDialog()
     {
       this.ResetErrorState();
-      Assembly assem = Assembly.GetExecutingAssembly();
-      AssemblyName assemName = assem.GetName();
     }
 
     /// <summary>Controls a sub-device; not supported by this driver.</summary>

@@ -68,12 +68,12 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
 				
 				foreach (Component c in cl.componentEnumerable)
 				{
-					PropertyGridLabelItem pg = new PropertyGridLabelItem(c, ((ComponentAccess)c).name, c.isList, true);
-					pg.Name = propParentPanel.Name + "/" + ((ComponentAccess)c).name;
+					PropertyGridLabelItem pg = new PropertyGridLabelItem(c, c.name, c.isList, true);
+					pg.Name = propParentPanel.Name + "/" + c.name;
 					pg.SetDocPanel(rtbDis);
 				
 					PropertyGridControlItem pgcon = new PropertyGridControlItem(c, c.isList);
-					pgcon.Name = propControlPanel.Name + "/" + ((ComponentAccess)c).name;
+					pgcon.Name = propControlPanel.Name + "/" + c.name;
 					pg.SetControlPanel(pgcon);
 					if (c.isList)
 					{
@@ -96,13 +96,13 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
 		}
 		private void AddPropertyPanel(Component comp, PropertyGridLabelItem labelPanel, PropertyGridControlItem controlPanel)
 		{
-			PropertyGridLabelItem pg = new PropertyGridLabelItem(comp, ((ComponentAccess)comp).name, comp.isList, true);
-			pg.Name = labelPanel.Name + "/" + ((ComponentAccess)comp).name;
+			PropertyGridLabelItem pg = new PropertyGridLabelItem(comp, comp.name, comp.isList, true);
+			pg.Name = labelPanel.Name + "/" + comp.name;
 			pg.SetDocPanel(rtbDis);
 			labelPanel.Controls.Add(pg);
 
 			PropertyGridControlItem pgcon = new PropertyGridControlItem(comp, comp.isList);
-			pgcon.Name = controlPanel.Name + "/" + ((ComponentAccess)comp).name;
+			pgcon.Name = controlPanel.Name + "/" + comp.name;
 			pgcon.ValueChanged += this.propControl_ValueChanged;
 			pgcon.PropCollapse += pgconp_PropCollapse;
 			controlPanel.Controls.Add(pgcon);

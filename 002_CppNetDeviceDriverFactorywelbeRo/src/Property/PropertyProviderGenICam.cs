@@ -60,75 +60,75 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         {
             foreach (Component c in cc)
             {
-                if (((ComponentAccess)c.parent).name == PropertyParent.DeviceControl.ToString())
+                if (c.parent.name == PropertyParent.DeviceControl.ToString())
                 {
                     ccDeviceControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.ImageFormatControl.ToString())
+                else if (c.parent.name == PropertyParent.ImageFormatControl.ToString())
                 {
                     ccImageFormatControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.AcquisitionControl.ToString())
+                else if (c.parent.name == PropertyParent.AcquisitionControl.ToString())
                 {
                     ccAcquisitionControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.CounterAndTimerControl.ToString())
+                else if (c.parent.name == PropertyParent.CounterAndTimerControl.ToString())
                 {
                     ccCounterAndTimerControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.AnalogControl.ToString())
+                else if (c.parent.name == PropertyParent.AnalogControl.ToString())
                 {
                     ccAnalogControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.mvLogicGateControl.ToString())
+                else if (c.parent.name == PropertyParent.mvLogicGateControl.ToString())
                 {
                     ccmvLogicGateControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.ColorTransformationControl.ToString())
+                else if (c.parent.name == PropertyParent.ColorTransformationControl.ToString())
                 {
                     ccColorTransformationControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.mvFFCControl.ToString())
+                else if (c.parent.name == PropertyParent.mvFFCControl.ToString())
                 {
                     ccmvFFCControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.ChunkDataControl.ToString())
+                else if (c.parent.name == PropertyParent.ChunkDataControl.ToString())
                 {
                     ccChunkDataControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.FileAccessControl.ToString())
+                else if (c.parent.name == PropertyParent.FileAccessControl.ToString())
                 {
                     ccFileAccessControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.DigitalIOControl.ToString())
+                else if (c.parent.name == PropertyParent.DigitalIOControl.ToString())
                 {
                     ccDigitalIOControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.LUTControl.ToString())
+                else if (c.parent.name == PropertyParent.LUTControl.ToString())
                 {
                     ccLUTControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.TransportLayerControl.ToString())
+                else if (c.parent.name == PropertyParent.TransportLayerControl.ToString())
                 {
                     ccTransportLayerControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.UserSetControl.ToString())
+                else if (c.parent.name == PropertyParent.UserSetControl.ToString())
                 {
                     ccUserSetControl.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.Device.ToString())
+                else if (c.parent.name == PropertyParent.Device.ToString())
                 {
                     ccDevice.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.DataStream.ToString())
+                else if (c.parent.name == PropertyParent.DataStream.ToString())
                 {
                     ccDataStream.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.mvPacketResend.ToString())
+                else if (c.parent.name == PropertyParent.mvPacketResend.ToString())
                 {
                     ccmvPacketResend.Add(c);
                 }
-                else if (((ComponentAccess)c.parent).name == PropertyParent.CurrentImageLayout.ToString())
+                else if (c.parent.name == PropertyParent.CurrentImageLayout.ToString())
                 {
                     ccCurrentImageLayout.Add(c);
                 }
@@ -296,15 +296,15 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
         {
             foreach ( Component c in cc )
             {
-                if (((ComponentAccess)c.parent).name == PropertyParent.PseudoFeatures.ToString())
+                if (c.parent.name == PropertyParent.PseudoFeatures.ToString())
                 {
                     ccPseudoFeatures.Add(c);
                 }              
-                if (((ComponentAccess)c.parent).name == PropertyParent.Aoi.ToString())
+                if (c.parent.name == PropertyParent.Aoi.ToString())
                 {
                     ccAoi.Add(c);
                 }
-                if (((ComponentAccess)c.parent).name == PropertyParent.Camera.ToString())
+                if (c.parent.name == PropertyParent.Camera.ToString())
                 {
                     ccCamera.Add(c);
                 }
