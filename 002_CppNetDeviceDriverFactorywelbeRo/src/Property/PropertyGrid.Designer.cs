@@ -742,7 +742,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
 							}
 						}
 						break;
-						case ellevo.impact.acquire.TComponentType.ctMethod:
+						case ellevo.impact.acquire.TComponentType.ctMeth:
 						{
 							Method method = (Method)m_component;
 							Button methodBut = new Button();

@@ -470,7 +470,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                         return typeof(Int64);
                     case TComponentType.ctPropPtr:
                         return typeof(IntPtr);
-                    case TComponentType.ctMethod:
+                    case TComponentType.ctMeth:
                         return typeof(System.Windows.Forms.Button);
                     default:
                         Console.WriteLine(c.type.ToString() + " is not supported.");
@@ -534,7 +534,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                 case TComponentType.ctPropInt64:
                 case TComponentType.ctPropPtr:
                     return ((Property)c).readS();
-                case TComponentType.ctMethod:
+                case TComponentType.ctMeth:
                     return 0;
                 default:
                     Console.WriteLine(c.type.ToString() + " is not supported.");
@@ -576,7 +576,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                         return typeof(Int64);
                     case TComponentType.ctPropPtr:
                         return typeof(IntPtr);
-                    case TComponentType.ctMethod:
+                    case TComponentType.ctMeth:
                         return typeof(UInt32);
                     default:
                         Console.WriteLine(c.type.ToString() + " is not supported.");
@@ -767,7 +767,7 @@ namespace ellevo.impact.acquire.NeuroCheck6.Property
                             Console.WriteLine("Write [Ptr] not yet supported.");
                             break;
                         }
-                    case TComponentType.ctMethod:
+                    case TComponentType.ctMeth:
                         {
                             Method mProp = (Method)c;
                             mProp.call();

@@ -221,9 +221,8 @@ namespace ellevo.impact.acquire
         {
             sequence.Clear();
             int[] values = this.read(start, end);
-            foreach (int valueLong in values)
+            foreach (int value in values)
             {
-                int value = (int)valueLong;
                 sequence.Add(intToT(value) );
             }
         }

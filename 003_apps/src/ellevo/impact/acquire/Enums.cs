@@ -94,7 +94,6 @@ namespace ellevo.impact.acquire
         ctPropInt64 = 0x10010,
         ctList = 0x20000,
         ctMeth = 0x40000,
-        ctMethod = ctMeth,
     }
 
     [Flags]

@@ -143,7 +143,7 @@ namespace ellevo.impact.acquire
         {
             if (settingsInRAM_.Count == 0)
             {
-                return -2025;
+                return (int)TPROPHANDLING_ERROR.PROPHANDLING_LIST_CANT_ACCESS_DATA;
             }
             TPROPHANDLING_ERROR ret = DMR_DeleteSetting(settingsInRAM_.Peek(), TStorageLocation.slRAM, TScope.sUser);
             settingsInRAM_.Pop();
@@ -387,7 +387,7 @@ namespace ellevo.impact.acquire
         {
             int ret = 0;
             TDMR_ERROR res = DMR_ImageRequestSingle(device_.hDrv, handle, &ret);
-            requestUsed = (int)ret;
+            requestUsed = ret;
             return (int)res;
         }
 
@@ -582,7 +582,7 @@ namespace ellevo.impact.acquire
             }
             if (pCurrentCaptureBufferLayout_ == null)
             {
-                result = -2133;
+                result = (int)TDMR_ERROR.DMR_FEATURE_NOT_AVAILABLE;
             }
             request = pCurrentCaptureBufferLayout_;
             alignment = captureBufferAlignment_.read();
@@ -712,7 +712,7 @@ namespace ellevo.impact.acquire
         {
             if (settingsInRAM_.Count == 0)
             {
-                return -2025;
+                return (int)TPROPHANDLING_ERROR.PROPHANDLING_LIST_CANT_ACCESS_DATA;
             }
             return (int)DMR_LoadSetting(device_.hDrv, settingsInRAM_.Peek(), TStorageFlag.sfRAM, TScope.sUser);
         }

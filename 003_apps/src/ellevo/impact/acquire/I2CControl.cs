@@ -238,7 +238,7 @@ namespace ellevo.impact.acquire
         /// <summary>
         /// Contains the collection's constructor.
         /// </summary>
-        /// <param name="device">An instance of an object of class <see cref="TrcDmr.acquire.welbeRo_NET.Device">Device</see>.</param>
+        /// <param name="device">An instance of an object of class <see cref="Device">Device</see>.</param>
         public I2CControl(Device device) :
             base(device)
         //-----------------------------------------------------------------------------

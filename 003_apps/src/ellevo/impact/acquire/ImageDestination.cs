@@ -168,7 +168,7 @@ namespace ellevo.impact.acquire
         /// <summary>
         /// Contains the collection's constructor.
         /// </summary>
-        /// <param name="device">An instance of an object of class <see cref="TrcDmr.acquire.welbeRo_NET.Device">Device</see>.</param>
+        /// <param name="device">An instance of an object of class <see cref="Device">Device</see>.</param>
         public ImageDestination(Device device) :
             this(device, "Base")      // this will construct an instance that controls the device's base image destination
         //-----------------------------------------------------------------------------
@@ -179,7 +179,7 @@ namespace ellevo.impact.acquire
         /// <summary>
         /// Contains the collection's constructor.
         /// </summary>
-        /// <param name="device">An instance of an object of class <see cref="TrcDmr.acquire.welbeRo_NET.Device">Device</see>.</param>
+        /// <param name="device">An instance of an object of class <see cref="Device">Device</see>.</param>
         /// <param name="settingName">The name of the setting in which the image destination collection is found. The default value is "Base".</param>
         public ImageDestination(Device device, string settingName) :
             base(device)

@@ -38,7 +38,7 @@ namespace ellevo.impact.acquire
         /// <summary>
         /// Contains the collection's constructor.
         /// </summary>
-        /// <param name="device">An instance of an object of class <see cref="TrcDmr.acquire.welbeRo_NET.Device">Device</see>.</param>
+        /// <param name="device">An instance of an object of class <see cref="Device">Device</see>.</param>
         public ImageMemoryManager(Device device) :
             base(device)
         //-----------------------------------------------------------------------------

@@ -54,7 +54,7 @@ namespace ellevo.impact.acquire.helper
             }
             if (IntPtr.Size == 8)
             {
-                return new IntPtr(align(pointer.ToInt64(), (long)alignmentInBits));
+                return new IntPtr(align(pointer.ToInt64(), alignmentInBits));
             }
             throw new InvalidProgramException("alignment is available for 32 bit and 64 bit only");
         }
